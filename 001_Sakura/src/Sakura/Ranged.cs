@@ -71,8 +71,8 @@ namespace Sakura
 		}
 		
 		public int getRandomValue() {
-			// Unity's integer Range excludes max, so the default 0 to 1 always returns 0.
-			return UnityEngine.Random.Range (min, max);
+			// Unity's integer Range excludes its upper end, so max + 1 lets max be drawn too.
+			return UnityEngine.Random.Range (min, max + 1);
 		}
 		
 		public override string ToString ()
