@@ -1,0 +1,10 @@
+namespace UnityEngineWrapper
+{
+ /// <summary>
+ /// A wrapped engine AudioClip, as UnityAudioSource.clip takes and returns it, so game code can
+ /// depend on this instead of the engine type. It adds no members to IUnityObject.
+ /// </summary>
+ public interface IUnityAudioClip : IUnityObject
+ {
+ }
+}
