@@ -55,20 +55,11 @@ namespace UnityEngine
 	{
 	}
 
+	/// <summary>
+	/// Holds no values here: no member that sets one is called.
+	/// </summary>
 	public class MaterialPropertyBlock
 	{
-		readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-		/// <summary>
-		/// Makes this block hold what source holds; a null source leaves it empty.
-		/// </summary>
-		internal void CopyFrom(MaterialPropertyBlock source)
-		{
-			values.Clear();
-			if (source != null)
-				foreach (KeyValuePair<string, object> value in source.values)
-					values.Add(value.Key, value.Value);
-		}
 	}
 
 	/// <summary>
@@ -80,7 +71,6 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		Material[] materialList = new Material[0];
-		readonly MaterialPropertyBlock propertyBlock = new MaterialPropertyBlock();
 
 		protected Renderer()
 		{
@@ -178,19 +168,14 @@ namespace UnityEngine
 		public int sortingOrder { get; set; }
 
 		/// <summary>
-		/// Keeps a copy of the block; a null block clears what was kept.
+		/// A block holds no values here, so there is nothing to keep or copy back.
 		/// </summary>
 		public void SetPropertyBlock(MaterialPropertyBlock properties)
 		{
-			propertyBlock.CopyFrom(properties);
 		}
 
-		/// <summary>
-		/// Copies the kept block into dest.
-		/// </summary>
 		public void GetPropertyBlock(MaterialPropertyBlock dest)
 		{
-			dest.CopyFrom(propertyBlock);
 		}
 
 		/// <summary>

@@ -62,8 +62,6 @@ namespace UnityEngine
 		const float Deg2Rad = (float)(Math.PI / 180);
 
 		bool sleeping;
-		float angle;
-		Quaternion angleRotation = Quaternion.identity;
 
 		/// <summary>
 		/// The transform's world position in x and y; setting it keeps the transform's z.
@@ -75,25 +73,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The angle in degrees around z. Setting it turns the transform to that angle, and the angle
-		/// set (say -30 or 400) is given back for as long as the transform keeps that rotation; once
-		/// the transform is turned otherwise, its own angle around z, from 0 up to 360.
+		/// The transform's angle in degrees around z, from 0 up to 360.
 		/// </summary>
 		public float rotation
 		{
-			get
-			{
-				Quaternion now = transform.rotation;
-				bool unchanged = now.x == angleRotation.x && now.y == angleRotation.y
-					&& now.z == angleRotation.z && now.w == angleRotation.w;
-				return unchanged ? angle : now.eulerAngles.z;
-			}
-			set
-			{
-				transform.rotation = Quaternion.Euler(0, 0, value);
-				angleRotation = transform.rotation;
-				angle = value;
-			}
+			get { return transform.eulerAngles.z; }
+			set { transform.rotation = Quaternion.Euler(0, 0, value); }
 		}
 
 		public Vector2 velocity { get; set; }
