@@ -1,7 +1,6 @@
 // A plain stand-in for the Unity engine's UnityEvent and UnityAction, so that the libraries build and
 // run off the engine. An event keeps its listeners in a list and calls them, in the order they were
 // added, when it is invoked.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -11,33 +10,17 @@ namespace UnityEngine.Events
 
 	public delegate void UnityAction<T0>(T0 arg0);
 
-	public abstract class UnityEventBase
+	public class UnityEvent
 	{
-		internal readonly List<Delegate> listeners = new List<Delegate>();
+		readonly List<UnityAction> listeners = new List<UnityAction>();
 
-		public void RemoveAllListeners()
-		{
-			listeners.Clear();
-		}
-	}
-
-	public class UnityEvent : UnityEventBase
-	{
 		public void AddListener(UnityAction call)
 		{
 			listeners.Add(call);
 		}
 
 		/// <summary>
-		/// Removes every listener equal to call: the same method on the same target.
-		/// </summary>
-		public void RemoveListener(UnityAction call)
-		{
-			listeners.RemoveAll(listener => listener.Equals(call));
-		}
-
-		/// <summary>
-		/// Calls the listeners there are when it starts; one added or removed by a listener takes
+		/// Calls the listeners there are when it starts; one added by a listener takes
 		/// effect from the next Invoke.
 		/// </summary>
 		public void Invoke()
@@ -47,23 +30,17 @@ namespace UnityEngine.Events
 		}
 	}
 
-	public class UnityEvent<T0> : UnityEventBase
+	public class UnityEvent<T0>
 	{
+		readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
 		public void AddListener(UnityAction<T0> call)
 		{
 			listeners.Add(call);
 		}
 
 		/// <summary>
-		/// Removes every listener equal to call: the same method on the same target.
-		/// </summary>
-		public void RemoveListener(UnityAction<T0> call)
-		{
-			listeners.RemoveAll(listener => listener.Equals(call));
-		}
-
-		/// <summary>
-		/// Calls the listeners there are when it starts with arg0; one added or removed by a listener
+		/// Calls the listeners there are when it starts with arg0; one added by a listener
 		/// takes effect from the next Invoke.
 		/// </summary>
 		public void Invoke(T0 arg0)
