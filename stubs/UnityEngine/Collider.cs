@@ -30,14 +30,11 @@ namespace UnityEngine
 
 	/// <summary>
 	/// What a 3D query reports about a hit. With no physics world nothing is ever hit, so every hit
-	/// handed out is the default one: no collider, zero point, normal and distance.
+	/// handed out is the default one, with no collider.
 	/// </summary>
 	public struct RaycastHit
 	{
 		public Collider collider { get; }
-		public Vector3 point { get; }
-		public Vector3 normal { get; }
-		public float distance { get; }
 	}
 
 	/// <summary>

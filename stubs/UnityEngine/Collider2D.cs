@@ -38,10 +38,6 @@ namespace UnityEngine
 	/// </summary>
 	public struct RaycastHit2D
 	{
-		public Collider2D collider { get; }
-		public Vector2 point { get; }
-		public Vector2 normal { get; }
-		public float distance { get; }
 	}
 
 	/// <summary>
