@@ -326,8 +326,10 @@ public class AudioAndUiWrapperTests
 		Button button = Add<Button>("b");
 		Assert.True(new UnityButton(button).Equals(new UnityButton(button)));
 		Assert.False(new UnityButton(button).Equals(new UnityButton(Add<Button>("b2"))));
+		Assert.Single(new HashSet<UnityButton> { new UnityButton(button), new UnityButton(button) });
 		SpriteRenderer renderer = Add<SpriteRenderer>("r");
 		Assert.True(new UnitySpriteRenderer(renderer).Equals(new UnitySpriteRenderer(renderer)));
+		Assert.Single(new HashSet<UnitySpriteRenderer> { new UnitySpriteRenderer(renderer), new UnitySpriteRenderer(renderer) });
 		Image image = Add<Image>("i");
 		Assert.True(new UnityImage(image).Equals(image));
 		Assert.False(new UnityImage(image).Equals(Add<Image>("i2")));

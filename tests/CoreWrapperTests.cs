@@ -145,6 +145,7 @@ public class CoreWrapperTests
 		GameObject one = new GameObject("one"), two = new GameObject("two");
 		Assert.True(new UnityGameObject(one).Equals(new UnityGameObject(one)));
 		Assert.False(new UnityGameObject(one).Equals(new UnityGameObject(two)));
+		Assert.Single(new HashSet<UnityGameObject> { new UnityGameObject(one), new UnityGameObject(one) });
 		UnityTransform first = new UnityTransform(one.transform), second = new UnityTransform(one.transform);
 		Assert.True(first.Equals((object)second));
 		Assert.Equal(first.GetHashCode(), second.GetHashCode());

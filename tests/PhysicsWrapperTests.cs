@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngineWrapper;
 using Xunit;
@@ -230,6 +231,7 @@ public class PhysicsWrapperTests
 		Assert.True(wrapOne().Equals(wrapOne()));
 		Assert.False(wrapOne().Equals(wrapAnother()));
 		Assert.False(wrapOne().Equals(null));
+		Assert.Single(new HashSet<T> { wrapOne(), wrapOne() });
 	}
 
 	[Fact]

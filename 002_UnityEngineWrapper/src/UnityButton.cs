@@ -32,10 +32,14 @@ namespace UnityEngineWrapper {
         /// <summary>
         /// Equality follows the wrapped button, not the wrapper, so two wrappers built around the
         /// same Button compare equal. A null argument yields false, but a wrapper whose own button
-        /// is null throws here. GetHashCode is not overridden to match.
+        /// is null throws here. GetHashCode follows the wrapped button to match.
         /// </summary>
         public bool Equals(UnityButton other) {
             return other != null && button.Equals(other.button);
+        }
+
+        public override int GetHashCode() {
+            return button.GetHashCode();
         }
 
         /// <summary>

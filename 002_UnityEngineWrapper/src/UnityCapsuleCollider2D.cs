@@ -347,5 +347,10 @@ namespace UnityEngineWrapper
         {
             return other != null && capsuleCollider2D.Equals(other.capsuleCollider2D);
         }
+
+        public override int GetHashCode()
+        {
+            return capsuleCollider2D.GetHashCode();
+        }
     }
 }

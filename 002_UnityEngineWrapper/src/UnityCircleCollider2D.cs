@@ -352,5 +352,10 @@ namespace UnityEngineWrapper
         {
             return other != null && circleCollider2D.Equals(other.circleCollider2D);
         }
+
+        public override int GetHashCode()
+        {
+            return circleCollider2D.GetHashCode();
+        }
     }
 }

@@ -36,6 +36,11 @@ namespace UnityEngineWrapper
         {
             return other != null && this.collider2D.Equals(other.collider2D);
         }
+
+        public override int GetHashCode()
+        {
+            return this.collider2D.GetHashCode();
+        }
         
         /// <summary>
         /// Reports contact as of the last physics step, not the current frame. A change made since

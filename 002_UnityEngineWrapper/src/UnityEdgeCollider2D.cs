@@ -337,5 +337,9 @@ namespace UnityEngineWrapper {
 		public bool Equals(UnityEdgeCollider2D other) {
 			return edgeCollider2D.Equals(other?.edgeCollider2D);
 		}
+
+		public override int GetHashCode() {
+			return edgeCollider2D.GetHashCode();
+		}
 	}
 }

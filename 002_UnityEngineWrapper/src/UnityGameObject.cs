@@ -282,5 +282,9 @@ namespace UnityEngineWrapper {
 		public bool Equals(UnityGameObject other) {
 			return unityGameObject.Equals(other?.unityGameObject);
 		}
+
+		public override int GetHashCode() {
+			return unityGameObject.GetHashCode();
+		}
 	}
 }

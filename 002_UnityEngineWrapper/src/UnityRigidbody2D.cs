@@ -34,6 +34,8 @@ namespace UnityEngineWrapper
         public bool Equals(UnityRigidbody2D other) =>
             other != null && rigidbody2D.Equals(other.rigidbody2D);
 
+        public override int GetHashCode() => rigidbody2D.GetHashCode();
+
         /// <summary>
         /// The move is applied during the next physics step, with interpolation. Setting position
         /// moves the body immediately.

@@ -37,11 +37,12 @@ namespace UnityEngineWrapper
 
         /// <summary>
         /// Compares the wrapped components, so two wrappers around the same renderer count as
-        /// equal. A null argument gives false. Object.Equals and GetHashCode are not overridden, so
-        /// hash-based collections and the object overload still use reference identity of the
-        /// wrapper.
+        /// equal. A null argument gives false. Object.Equals is not overridden, so the object
+        /// overload still uses reference identity of the wrapper.
         /// </summary>
         public bool Equals(UnitySpriteRenderer other) => other != null && spriteRenderer.Equals(other.spriteRenderer);
+
+        public override int GetHashCode() => spriteRenderer.GetHashCode();
 
         #region Properties
 
